@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Helmets.Broker.SDK.Models
+{
+    public class PpeTypeRequest
+    {
+        public int UserId { get; set; }
+        [Required]
+        public int? Id { get; set; }
+        [Required]
+        public int? CompanyId { get; set; }
+    }
+}

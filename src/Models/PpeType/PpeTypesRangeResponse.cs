@@ -1,0 +1,8 @@
+using Server.Lib.ApiInteraction.Models;
+
+namespace Server.Helmets.Broker.SDK.Models
+{
+    public class PpeTypesRangeResponse : DataRangeResponse<PpeTypeResponse>
+    {
+    }
+}

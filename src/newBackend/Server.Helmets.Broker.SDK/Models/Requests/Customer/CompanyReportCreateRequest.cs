@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Helmets.Broker.SDK.Models.Requests.Customer;
+
+public class CompanyReportCreateRequest
+{
+    public int UserId { get; set; }
+    
+    [Required]
+    public int? CompanyId { get; set; }
+    
+    [Required]
+    public string? Name { get; set; }
+}

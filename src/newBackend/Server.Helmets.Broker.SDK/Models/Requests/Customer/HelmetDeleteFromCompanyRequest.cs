@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Helmets.Broker.SDK.Models.Requests.Customer;
+
+public class HelmetDeleteFromCompanyRequest
+{
+    public int UserId { get; set; }
+    
+    [Required]
+    public long? Serial { get; set; }
+    
+    [Required]
+    public int? CompanyId { get; set; }
+}

@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Helmets.Broker.SDK.Models.Requests.Customer.StaticCoordinates;
+
+/// <summary>
+/// Удаляет статические координаты шлема.
+/// </summary>
+public sealed class StaticCoordinatesDeleteRequest
+{
+	/// <summary>
+	/// Id пользователя (товарища) в контексте компании.
+	/// </summary>
+	public int UserId { get; set; }
+
+	/// <summary>
+	/// Id владелеца шлема.
+	/// </summary>
+	[Required]
+	public int? CompanyId { get; set; }
+
+	/// <summary>
+	/// Серийный номер шлема. Указывать его строго обязательно!
+	/// [ОБЯЗАТЕЛЬНО] One.
+	/// </summary>
+	[Required]
+	public long? Serial { get; set; }
+}

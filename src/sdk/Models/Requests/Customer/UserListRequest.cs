@@ -1,0 +1,11 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Helmets.Broker.SDK.Models.Requests.Customer;
+
+public class UserListRequest
+{
+	public int UserId { get; set; }
+
+	[Required]
+	public int? CompanyId { get; set; }
+}
