@@ -34,7 +34,7 @@ namespace Server.Helmets.Broker.SDK.Models.Validations
 
                 switch (ComparisonOperator)
                 {
-                    case ValueComparison.IsLowerThan:
+                    case ValueComparison.IsLessThan:
                         if (dt1 < dt2)
                             return ValidationResult.Success;
                         else

@@ -7,6 +7,7 @@ using Server.Lib.ApiInteraction.Concrete;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
+using HttpClientHandler = Server.Lib.ApiInteraction.Concrete.HttpClientHandler;
 
 namespace Server.Helmets.Broker.SDK.Concrete.Customer
 {

@@ -9,6 +9,7 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
+using HttpClientHandler = Server.Lib.ApiInteraction.Concrete.HttpClientHandler;
 
 namespace Server.Helmets.Broker.SDK.Concrete.Customer
 {

@@ -27,6 +27,11 @@ public class ReportJobsClient : IReportJobsService
 		GC.SuppressFinalize(this);
 	}
 
+	public Task<ReportJobResponse> RunReportJobAsync(RunReportJobRequest request)
+	{
+		return _httpApiClient.RequestAsync<ReportJobResponse, string>("/Inner/ReportJobs/RunReportJob", request, HttpMethod.Post);
+	}
+
 	public Task<ReportJobResponse> RunReportJobUnsafeAsync(RunReportJobRequest request)
 	{
 		return _httpApiClient.RequestAsync<ReportJobResponse, string>("/Inner/ReportJobs/RunReportJobUnsafe", request, HttpMethod.Post);

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Server.Helmets.Broker.SDK.Models.Abstracts;
-using Server.Helmets.Broker.SDK.Models.Constants;
 using Server.Lib.Geo.Models;
 
 namespace Server.Helmets.Broker.SDK.Models.Requests.Customer;

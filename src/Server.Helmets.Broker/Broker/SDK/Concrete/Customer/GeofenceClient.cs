@@ -64,6 +64,15 @@ public class GeofenceClient : IGeofenceService
     }
 
     /// <summary>
+    /// See <see cref="IGeofenceService.GetListDetailsAsync"/>.
+    /// </summary>
+    public Task<GeofenceListResponse> GetListDetailsAsync(ByCompanyRequest request)
+    {
+        return _httpApiClient.RequestAsync<GeofenceListResponse, string>(
+            "/customer/Geofences/List/Details", request);
+    }
+
+    /// <summary>
     /// See <see cref="IGeofenceService.GetAllPropertiesAsync"/>.
     /// </summary>
     public Task<GeofencePropertiesResponse> GetAllPropertiesAsync(ByCompanyRequest request)
