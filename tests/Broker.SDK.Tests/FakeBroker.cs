@@ -1,6 +1,7 @@
 using System.Net;
 using Newtonsoft.Json.Linq;
 using Server.Lib.ApiInteraction.Abstract;
+using Xunit;
 
 namespace Server.Helmets.Broker.SDK.Tests;
 
@@ -20,6 +21,44 @@ public sealed class FakeBroker : HttpMessageHandler
     public HttpClient Client => new(this) { BaseAddress = new Uri("http://broker.test/") };
 
     public IRequestContainer Caller { get; } = new TestCaller();
+
+    /// <summary>
+    /// Makes one call while the Broker answers <paramref name="reply"/>, checks that the call went to
+    /// <paramref name="route"/> carrying <paramref name="sent"/>, and hands back what the client read.
+    /// </summary>
+    /// <param name="sent">For a GET the whole query; else the fields, as JSON, that the body must hold.</param>
+    public async Task<T> Call<T>(Func<Task<T>> call, string route, string sent, string reply)
+    {
+        Reply = reply;
+        var result = await call();
+        Check(route, sent);
+        return result;
+    }
+
+    /// <inheritdoc cref="Call{T}"/>
+    public async Task Call(Func<Task> call, string route, string sent)
+    {
+        Reply = "";
+        await call();
+        Check(route, sent);
+    }
+
+    private void Check(string route, string sent)
+    {
+        Assert.Equal(route, Last.Route);
+        if (route.StartsWith("GET "))
+        {
+            Assert.Equal(sent, Last.Query);
+            Assert.Null(Last.Body);
+            return;
+        }
+
+        Assert.Equal("", Last.Query);
+        foreach (var (name, value) in JObject.Parse(sent))
+        {
+            Assert.True(JToken.DeepEquals(value, Last.Body[name]), $"{name}: expected {value}, sent {Last.Body[name]}");
+        }
+    }
 
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
