@@ -29,8 +29,8 @@ public class CompaniesClientTests
         var details = await _broker.Call(() => client.DetailsAsync(new CompanyDetailsRequest { UserId = 1, Id = 2 }),
             "GET /customer/Companies/Details", "UserId=1&Id=2", Company);
         Assert.Equal(1, details.ParentLink.Id);
-        var created = await _broker.Call(() => client.CreateAsync(new CompanyCreateRequest { UserId = 1, Name = "Acme", RoleId = 3 }),
-            "POST /customer/Companies", """{"UserId":1,"Name":"Acme","RoleId":3}""", Company);
+        var created = await _broker.Call(() => client.CreateAsync(new CompanyCreateRequest { UserId = 1, Name = "Acme", RoleId = 3, StateSource = StateSource.Query }),
+            "POST /customer/Companies", """{"UserId":1,"Name":"Acme","RoleId":3,"ParentCompanyId":0,"StateSource":2}""", Company);
         Assert.Equal(2, created.Id);
         var updated = await _broker.Call(() => client.UpdateAsync(new CompanyUpdateRequest { UserId = 1, Id = 2, Name = "Acme2" }),
             "PUT /customer/Companies", """{"Id":2,"Name":"Acme2"}""", """{"Id":2,"Name":"Acme2"}""");

@@ -22,6 +22,21 @@ public class DataCompareAttributeTests
         Assert.Equal(valid ? 0 : 2, errors.Count);
     }
 
+    [Fact]
+    public void Period_IsValidWhereEitherSideIsNull()
+    {
+        Assert.Empty(Validate(new Period { From = Early }));
+        Assert.Empty(Validate(new Period { To = Late }));
+    }
+
+    [Fact]
+    public void Comparison_OfAValueThatIsNotADate_IsRefused()
+    {
+        var error = Assert.Single(Validate(new Count { Low = 1, High = 2 }));
+
+        Assert.Equal("Unknown value type", error.ErrorMessage);
+    }
+
     private static List<ValidationResult> Validate(object model)
     {
         var errors = new List<ValidationResult>();
@@ -36,5 +51,13 @@ public class DataCompareAttributeTests
 
         [DataCompare(nameof(From), ValueComparison.IsGreaterThan)]
         public DateTimeOffset? To { get; set; }
+    }
+
+    private class Count
+    {
+        [DataCompare(nameof(High), ValueComparison.IsLessThan)]
+        public int? Low { get; set; }
+
+        public int? High { get; set; }
     }
 }
