@@ -19,55 +19,58 @@ public class RestApiClientTests
     [Fact]
     public async Task Failure_ComesBackAsTheNamedEnumMember()
     {
-        _broker.Status = HttpStatusCode.Forbidden;
-        _broker.Reply = "Forbidden";
         var client = new CompaniesClient(_broker.Client, _broker.Caller);
 
-        var failure = await Assert.ThrowsAsync<ApiException<CompanyCreateFail>>(
+        var failure = await FailureOf<CompanyCreateFail>(HttpStatusCode.Forbidden, "Forbidden",
             () => client.CreateAsync(new CompanyCreateRequest { Name = "Acme" }));
 
-        Assert.Equal(HttpStatusCode.Forbidden, failure.StatusCode);
-        Assert.Equal(CompanyCreateFail.Forbidden, failure.Fail);
+        Assert.Equal(CompanyCreateFail.Forbidden, failure);
     }
 
     [Fact]
     public async Task Failure_ComesBackAsTheAnswersText_ForAStringFail()
     {
-        _broker.Status = HttpStatusCode.BadRequest;
-        _broker.Reply = "CompanyId is required";
         var client = new GeofenceClient(_broker.Client, _broker.Caller);
 
-        var failure = await Assert.ThrowsAsync<ApiException<string>>(
+        var failure = await FailureOf<string>(HttpStatusCode.BadRequest, "CompanyId is required",
             () => client.GetAllAsync(new ByCompanyRequest { UserId = 1 }));
 
-        Assert.Equal(HttpStatusCode.BadRequest, failure.StatusCode);
-        Assert.Equal("CompanyId is required", failure.Fail);
+        Assert.Equal("CompanyId is required", failure);
     }
 
     [Fact]
     public async Task Failure_ComesBackAsDefault_WhereTheFailEnumLacksTheNamedMember()
     {
-        _broker.Status = HttpStatusCode.Conflict;
-        _broker.Reply = "NameExists";
         var client = new PpeTypesClient(_broker.Client, _broker.Caller);
 
-        var failure = await Assert.ThrowsAsync<ApiException<PpeTypeCreateFail>>(
+        var failure = await FailureOf<PpeTypeCreateFail>(HttpStatusCode.Conflict, "NameExists",
             () => client.CreateAsync(new PpeTypeCreateRequest { Name = "Gloves" }));
 
-        Assert.Equal(HttpStatusCode.Conflict, failure.StatusCode);
-        Assert.Equal(PpeTypeCreateFail.Unknown, failure.Fail);
+        Assert.Equal(PpeTypeCreateFail.Unknown, failure);
     }
 
     [Fact]
     public async Task Failure_OfACallThatReadsNoAnswer_IsTypedToo()
     {
-        _broker.Status = HttpStatusCode.NotFound;
-        _broker.Reply = "NotFound";
         var client = new HelmetsClient(_broker.Client, _broker.Caller);
 
-        var failure = await Assert.ThrowsAsync<ApiException<HelmetDeleteFail>>(
+        var failure = await FailureOf<HelmetDeleteFail>(HttpStatusCode.NotFound, "NotFound",
             () => client.DeleteAsync(new HelmetDeleteRequest { UserId = 1, Id = 7 }));
 
-        Assert.Equal(HelmetDeleteFail.NotFound, failure.Fail);
+        Assert.Equal(HelmetDeleteFail.NotFound, failure);
+    }
+
+    /// <summary>
+    /// Makes the call while the Broker answers the status and text, and hands back the typed failure it threw.
+    /// </summary>
+    private async Task<TFail> FailureOf<TFail>(HttpStatusCode status, string reply, Func<Task> call)
+    {
+        _broker.Status = status;
+        _broker.Reply = reply;
+
+        var failure = await Assert.ThrowsAsync<ApiException<TFail>>(call);
+
+        Assert.Equal(status, failure.StatusCode);
+        return failure.Fail;
     }
 }
