@@ -14,9 +14,7 @@ public sealed class FakeBroker : HttpMessageHandler
 
     public string Reply { get; set; } = "";
 
-    public List<Sent> Requests { get; } = new();
-
-    public Sent Last => Requests[^1];
+    public Sent Last { get; private set; }
 
     public HttpClient Client => new(this) { BaseAddress = new Uri("http://broker.test/") };
 
@@ -54,6 +52,7 @@ public sealed class FakeBroker : HttpMessageHandler
         }
 
         Assert.Equal("", Last.Query);
+        Assert.NotNull(Last.Body);
         foreach (var (name, value) in JObject.Parse(sent))
         {
             Assert.True(JToken.DeepEquals(value, Last.Body[name]), $"{name}: expected {value}, sent {Last.Body[name]}");
@@ -63,10 +62,10 @@ public sealed class FakeBroker : HttpMessageHandler
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
         var body = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
-        Requests.Add(new Sent(
+        Last = new Sent(
             $"{request.Method} {request.RequestUri!.AbsolutePath}",
             Uri.UnescapeDataString(request.RequestUri.Query.TrimStart('?')),
-            body == null ? null : JToken.Parse(body)));
+            body == null ? null : JToken.Parse(body));
         return new HttpResponseMessage(Status) { Content = new StringContent(Reply) };
     }
 
