@@ -13,7 +13,8 @@ app.Run(async context =>
     using var reader = new StreamReader(request.Body);
     var body = await reader.ReadToEndAsync();
     var payload = string.IsNullOrWhiteSpace(body) ? QueryAsJson(request.Query) : JsonNode.Parse(body);
-    Console.WriteLine($"{request.Method} {request.Path} {payload.ToJsonString()}");
+    var json = payload.ToJsonString();
+    Console.WriteLine($"{request.Method} {request.Path} {json}");
 
     if (payload is JsonObject fields && fields["UserId"]?.ToString() == "0")
     {
@@ -23,7 +24,7 @@ app.Run(async context =>
     }
 
     context.Response.ContentType = "application/json";
-    await context.Response.WriteAsync(payload.ToJsonString());
+    await context.Response.WriteAsync(json);
 });
 
 app.Run();
