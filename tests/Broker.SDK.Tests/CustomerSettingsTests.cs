@@ -1,7 +1,9 @@
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Server.Helmets.Broker.SDK.Concrete.Customer;
 using Server.Helmets.Broker.SDK.Enums;
 using Server.Helmets.Broker.SDK.Models.Requests.Customer;
+using Server.Helmets.Broker.SDK.Models.Responses.Customer;
 using Xunit;
 
 namespace Server.Helmets.Broker.SDK.Tests;
@@ -63,6 +65,8 @@ public class CustomerSettingsTests
         var deleted = await _broker.Call(() => client.DeleteAsync(value),
             "DELETE /customer/PermissibleValues", """{"Id":4,"CompanyId":2}""", Value);
         Assert.Equal(4, deleted.Id);
+        var serials = JsonConvert.DeserializeObject<PermissibleValueSerialsResponse>("""{"Serials":[5000000001,null]}""");
+        Assert.Equal(new long?[] { 5000000001, null }, serials.Serials);
     }
 
     [Fact]

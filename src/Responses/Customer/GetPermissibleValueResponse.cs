@@ -106,7 +106,7 @@ public record PermissibleValueSerialsResponse
     /// <summary>
     /// Серийные номера, вошедшие в текущее ограничение
     /// </summary>
-    public int?[] Serials { get; set; }
+    public long?[] Serials { get; set; }
 }
 
 /// <summary>
