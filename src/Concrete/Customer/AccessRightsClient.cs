@@ -17,8 +17,8 @@ public class AccessRightsClient : IAccessRightsService
 
 	public AccessRightsClient(string host, IRequestContainer requestContainer)
 	{
-		HttpClientHandler httpClient = new(host, 100);
-		_httpApiClient = new RestApiClient(httpClient, requestContainer);
+		HttpClientHandler httpClientHandler = new(host, 100);
+		_httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
 	}
 
 	public AccessRightsClient(HttpClient httpClient, IRequestContainer requestContainer)

@@ -15,8 +15,8 @@ public class BleClient : IBleService
 {
 	public BleClient(string host, IRequestContainer requestContainer)
 	{
-		HttpClientHandler httpClient = new(host, 100);
-		_httpApiClient = new RestApiClient(httpClient, requestContainer);
+		HttpClientHandler httpClientHandler = new(host, 100);
+		_httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
 	}
 
 	public BleClient(HttpClient httpClient, IRequestContainer requestContainer)

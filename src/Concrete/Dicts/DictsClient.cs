@@ -15,8 +15,8 @@ public class DictsClient : IDictsService
 {
 	public DictsClient(string host, IRequestContainer requestContainer)
 	{
-		HttpClientHandler httpClient = new(host, 100);
-		_httpApiClient = new RestApiClient(httpClient, requestContainer);
+		HttpClientHandler httpClientHandler = new(host, 100);
+		_httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
 	}
 
 	public DictsClient(HttpClient httpClient, IRequestContainer requestContainer)

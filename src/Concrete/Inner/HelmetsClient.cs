@@ -14,8 +14,8 @@ public class HelmetsClient : IHelmetsService
 {
 	public HelmetsClient(string host, IRequestContainer requestContainer)
 	{
-		HttpClientHandler httpClient = new(host, 100);
-		_httpApiClient = new RestApiClient(httpClient, requestContainer);
+		HttpClientHandler httpClientHandler = new(host, 100);
+		_httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
 	}
 
 	public HelmetsClient(HttpClient httpClient, IRequestContainer requestContainer)

@@ -13,8 +13,8 @@ public class ReportJobsClient : IReportJobsService
 {
 	public ReportJobsClient(string host, IRequestContainer requestContainer)
 	{
-		HttpClientHandler httpClient = new(host, 100);
-		_httpApiClient = new RestApiClient(httpClient, requestContainer);
+		HttpClientHandler httpClientHandler = new(host, 100);
+		_httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
 	}
 
 	public ReportJobsClient(HttpClient httpClient, IRequestContainer requestContainer)
