@@ -16,31 +16,31 @@ namespace Server.Helmets.Broker.SDK.Models.Validations
             ComparisonOperator = comparisonOperator;
         }
 
-        protected override ValidationResult? IsValid(object? value1, ValidationContext validationContext)
+        protected override ValidationResult? IsValid(object? value, ValidationContext validationContext)
         {
-            if (value1 == null)
+            if (value == null)
                 return ValidationResult.Success;
 
-            var value2 = validationContext.ObjectType.GetProperty(CompareToFieldName)
+            var compareToValue = validationContext.ObjectType.GetProperty(CompareToFieldName)
                 ?.GetValue(validationContext.ObjectInstance, null);
 
-            if (value2 == null)
+            if (compareToValue == null)
                 return ValidationResult.Success;
 
-            if (value1.GetType() == typeof(DateTimeOffset))
+            if (value.GetType() == typeof(DateTimeOffset))
             {
-                DateTimeOffset dt1 = (DateTimeOffset)value1;
-                DateTimeOffset dt2 = (DateTimeOffset)value2;
+                DateTimeOffset date = (DateTimeOffset)value;
+                DateTimeOffset compareToDate = (DateTimeOffset)compareToValue;
 
                 switch (ComparisonOperator)
                 {
                     case ValueComparison.IsLessThan:
-                        if (dt1 < dt2)
+                        if (date < compareToDate)
                             return ValidationResult.Success;
                         else
                             return new ValidationResult(ErrorMessage);
                     case ValueComparison.IsGreaterThan:
-                        if (dt1 > dt2)
+                        if (date > compareToDate)
                             return ValidationResult.Success;
                         else
                             return new ValidationResult(ErrorMessage);
