@@ -5,10 +5,6 @@ namespace Server.Helmets.Broker.SDK.Models.Responses.Customer;
 
 public class CompanyResponse
 {
-    public CompanyResponse()
-    {
-    }
-
     public int Id { get; set; }
 
     public string Name { get; set; }
