@@ -22,8 +22,7 @@ public class HelmetsClient : IHelmetsService
 
     public HelmetsClient(string host, IRequestContainer requestContainer, HttpClientSettings settings)
     {
-        int timeout = settings.Timeout > 0 ? settings.Timeout : 100;
-        var httpClientHandler = new HttpClientHandler(host, timeout); 
+        var httpClientHandler = new HttpClientHandler(host, settings.Timeout > 0 ? settings.Timeout : 100);
         _httpApiClient = new RestApiClient(httpClientHandler, requestContainer);
     }
     
