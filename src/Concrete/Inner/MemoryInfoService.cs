@@ -10,7 +10,7 @@ public class MemoryInfoService : IMemoryInfoService
 {
 	public MemoryMetrics GetMemoryMetrics()
 	{
-		var process = Process.GetCurrentProcess();
+		using var process = Process.GetCurrentProcess();
 		var gcInfo = GC.GetGCMemoryInfo();
 
 		return new MemoryMetrics
